@@ -1,0 +1,20 @@
+using UnityEngine;
+public partial class HolographicSight : MonoBehaviour {
+    public HolographicSight() {
+        this.Scale = 1f;
+        this.SizeCompensation = true;
+    }
+    private void OnEnable() {
+        m_block = new MaterialPropertyBlock();
+        GetComponent<Renderer>().SetPropertyBlock(m_block);
+    }
+    private void OnWillRenderObject() {
+        // Recomputed before each render, in this sight's local space, so the reticle keeps
+        // tracking the target plane.
+        Vector3 Offset = transform.InverseTransformPoint(VirtualQuad.transform.position);
+        m_block.SetVector("_Offset", Offset);
+        m_block.SetFloat("_Scale", Scale);
+        m_block.SetFloat("_SizeCompensation", SizeCompensation ? 1 : 0);
+        GetComponent<Renderer>().SetPropertyBlock(m_block);
+    }
+}
