@@ -1,5 +1,9 @@
 using UnityEngine;
 public partial class HolographicSight : MonoBehaviour {
+    public float Scale;
+    public bool SizeCompensation;
+    public Transform VirtualQuad;
+    private MaterialPropertyBlock m_block;
     public HolographicSight() {
         this.Scale = 1f;
         this.SizeCompensation = true;

@@ -12,6 +12,7 @@ namespace zenvarix.RegularM110 {
         /// location.
         /// </summary>
         public static string BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+        public static new BepInEx.Logging.ManualLogSource Logger;
         private void Awake() {
             Logger = base.Logger;
             LoadAssets();
