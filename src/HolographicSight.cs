@@ -15,8 +15,7 @@ public partial class HolographicSight : MonoBehaviour {
     private void OnWillRenderObject() {
         // Recomputed before each render, in this sight's local space, so the reticle keeps
         // tracking the target plane.
-        Vector3 Offset = transform.InverseTransformPoint(VirtualQuad.transform.position);
-        m_block.SetVector("_Offset", Offset);
+        m_block.SetVector("_Offset", transform.InverseTransformPoint(VirtualQuad.transform.position));
         m_block.SetFloat("_Scale", Scale);
         m_block.SetFloat("_SizeCompensation", SizeCompensation ? 1 : 0);
         GetComponent<Renderer>().SetPropertyBlock(m_block);
